@@ -33,6 +33,7 @@ namespace CustomerMachine
             // 
             // timerUpdateStatus
             // 
+            this.timerUpdateStatus.Enabled = true;
             this.timerUpdateStatus.Tick += new System.EventHandler(this.timerUpdateStatus_Tick);
             // 
             // AxisControl

@@ -95,7 +95,7 @@ namespace CustomerMachine
                 bool[] AbsExecute = new bool[11];
                 AbsExecute[Num] = true;
                 ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(AbsExecute, "g_bAXisAbsExecuteArr");
-                EMLogger.LogInfoSystemOperation("FormAxisControl==>NCAxisGeneralPlus()==>" + LM.Inst.GTT("Log.用户点了轴") + Num + LM.Inst.GTT("Log.寸动距离") + DataSourceHelper.DataSource.dInchText[Num]);
+                EMLogger.LogInfoSystemOperation("FormAxisControl==>NCAxisGeneralMinus()==>" + LM.Inst.GTT("Log.用户点了轴") + Num + LM.Inst.GTT("Log.寸动距离") + DataSourceHelper.DataSource.dInchText[Num]);
             }
             else
             {
@@ -130,7 +130,7 @@ namespace CustomerMachine
             bool[] AbsExecute = new bool[11];
             AbsExecute[Num] = true;
             ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(AbsExecute, "g_bAXisAbsExecuteArr");
-            EMLogger.LogInfoSystemOperation("FormAxisControl==>NCAxisGeneralPlus()==>" + LM.Inst.GTT("Log.用户点了轴") + Num + LM.Inst.GTT("Log.定位到") + DataSourceHelper.DataSource.dLocationText[Num]);
+            EMLogger.LogInfoSystemOperation("FormAxisControl==>NCAxisGeneralLocation()==>" + LM.Inst.GTT("Log.用户点了轴") + Num + LM.Inst.GTT("Log.定位到") + DataSourceHelper.DataSource.dLocationText[Num]);
         }
 
         /// <summary>
