@@ -73,9 +73,9 @@ namespace CustomerMachine
             }
             else
             {
-                bool[] InchForward = new bool[11];
-                InchForward[Num] = true;
-                ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(InchForward, "g_bAxisJogForwardEnableArr");
+                bool[] JogForwardEnable = new bool[11];
+                JogForwardEnable[Num] = true;
+                ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(JogForwardEnable, "g_bAxisJogForwardEnableArr");
             }
 
 
@@ -99,9 +99,9 @@ namespace CustomerMachine
             }
             else
             {
-                bool[] InchBackward = new bool[11];
-                InchBackward[Num] = true;
-                ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(InchBackward, "g_bAxisJogBackwardEnableArr");
+                bool[] JogBackwardEnable = new bool[11];
+                JogBackwardEnable[Num] = true;
+                ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(JogBackwardEnable, "g_bAxisJogBackwardEnableArr");
             }
 
         }
@@ -113,8 +113,8 @@ namespace CustomerMachine
         {
             bool[] JogForwardEnable = new bool[11];
             ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(JogForwardEnable, "g_bAxisJogForwardEnableArr");
-            bool[] JogBackWardEnable = new bool[11];
-            ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(JogBackWardEnable, "g_bAxisJogBackwardEnableArr");
+            bool[] JogBackwardEnable = new bool[11];
+            ComTaskManager.PLC62541ConnectionClient.WritePlcResource0Variable(JogBackwardEnable, "g_bAxisJogBackwardEnableArr");
         }
         private void NCAxisGeneralLocation(int Num)
         {
